@@ -1,0 +1,47 @@
+using Tardis.Core.TardisModel;
+using Tardis.Interfaces;
+using Peek = Base;
+
+namespace Tardis.Network.Message
+{
+    public class Authentication : ICmd<SessionAgent>
+    {
+        public static string accountId;
+        public static string passwd;
+        public static string deviceId;
+        public static Payload payload;
+        public static void Request()
+        {
+            Request(deviceId, accountId, passwd, payload);
+        }
+        public static void Request(string deviceId, string accountId, string passwd, Payload payload)
+        {
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Authentication][Request] Called");
+            var authentication = new Peek.AuthenticationReq();
+            authentication.AccountId = Authentication.accountId = accountId;
+            authentication.Password = Authentication.passwd = passwd;
+            authentication.DeviceId = Authentication.deviceId = deviceId;
+            authentication.Payload.Add(PayloadConverter.convert(payload.values()));
+            Authentication.payload = payload;
+
+            var agent = Connector.GetSessionAgent();
+            agent.Request(new Packet(authentication));
+        }
+
+        public void Receive(SessionAgent session, TardisPacket packet)
+        {
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Authentication][Receive] Called");
+            var authenticationRes = Peek.AuthenticationRes.Parser.ParseFrom(packet.getPacket().GetBytes());
+            Communicator._authenciateResult = authenticationRes.ResultCode;
+
+            if (authenticationRes.ResultCode == Peek.ResultCode.Error)
+            {
+                session.OnError(packet.getHeader().GetHeaderErrorCode(), Tardis.SessionCommands.AUTHENTICATE);
+                return;
+            }
+
+            session.SetAccountId(authenticationRes.AccountId);
+            session.OnAuthentication(packet.getHeader().BaseHeader.Seq, (authenticationRes.ResultCode == Peek.ResultCode.True) ? true : false, new Payload().addAll(PayloadConverter.convert(authenticationRes.Payload)));
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using Tardis.Core.TardisModel;
+using Tardis.Defines.Util;
+using Tardis.Interfaces;
+using Peek = Base;
+namespace Tardis.Network.Message
+{
+    public class AutoJoinRoom : ICmd<UserAgent>
+    {
+        public void Receive(UserAgent user, TardisPacket tardisPacket)
+        {
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[AutoJoinRoom][Receive] Called");
+            var autojoinRoomRes = Peek.AutoJoinRoomRes.Parser.ParseFrom(tardisPacket.getBytes());
+            if (autojoinRoomRes.ResultCode == Peek.ResultCode.Error)
+            {
+                user.OnError(tardisPacket.getHeader().GetHeaderErrorCode(), UserCommands.AUTOJOIN_ROOM);
+                return;
+            }
+
+            AutoJoinRoomResultType type = (AutoJoinRoomResultType)Enum.ToObject(typeof(AutoJoinRoomResultType), autojoinRoomRes.ResultType.GetHashCode());
+            Core.TardisModel.Header TardisModelHeader = tardisPacket.getHeader();
+            user.OnAutoJoinRoom(TardisModelHeader.BaseHeader.Seq, type, autojoinRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(autojoinRoomRes.Payload)));
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using Tardis.Core.TardisModel;
+using Tardis.Core.TardisModels;
+using Tardis.Interfaces;
+using Peek = Base;
+
+namespace Tardis.Network.Message
+{
+    public class Connect : ICmd<SessionAgent>
+    {
+        public static void Connected()
+        {
+            var internalConnet = new Peek.InternalConnect();
+            if (Communicator.socket.IsConnected())
+            {
+                internalConnet.Result = true;
+            }
+            else
+            {
+                internalConnet.Result = false;
+            }
+            Connector.GetSessionAgent().Receive(new TardisPacket(internalConnet));
+        }
+
+        public static void Request(string ip, int port)
+        {
+            --Communicator.connect_seq;
+
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[ReqConnect] Called");
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[SELRATRA Server IP >> " + ip + "] [ Port >> " + port + "]");
+
+            if (Communicator.IsConnected() == false)
+            {
+                if (Communicator.socket != null)
+                {
+                    Communicator.socket.Close();
+                }
+
+                Communicator.socket = new TardisSocket();
+                Communicator.socket.Connect(ip, port);
+            }
+            else
+            {
+                Connected();
+            }
+        }
+
+        public static void Request(string ip, int port, ITardisSocket webglSocket)
+        {
+            --Communicator.connect_seq;
+
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[ReqConnect] Called");
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[SELRATRA Server IP >> " + ip + "] [ Port >> " + port + "]");
+
+            if (Communicator.IsConnected() == false)
+            {
+                if (Communicator.socket != null)
+                {
+                    Communicator.socket.Close();
+                }
+
+                Communicator.socket = new TardisSocket();
+                Communicator.socket.Connect(ip, port, webglSocket);
+            }
+            else
+            {
+                Connected();
+            }
+        }
+
+        public void Receive(SessionAgent session, TardisPacket packet)
+        {
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Connect][Receive] Called");
+
+            var TardisModelHeader = packet.getHeader().BaseHeader;
+
+            Peek.InternalConnect socket = Peek.InternalConnect.Parser.ParseFrom(packet.getPacket().GetBytes());
+            if (socket.Result == true)
+            {
+                session.OnConnect(Communicator.connect_seq, true);
+                return;
+            }
+            
+            session.OnConnect(Communicator.connect_seq, false);
+            Communicator.Clear();
+        }
+    }
+}

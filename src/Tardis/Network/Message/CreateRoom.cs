@@ -1,0 +1,24 @@
+using Tardis.Core.TardisModel;
+using Tardis.Interfaces;
+
+using Peek = Base;
+
+namespace Tardis.Network.Message
+{
+    public class CreateRoom : ICmd<UserAgent>
+    {
+        public void Receive(UserAgent user, TardisPacket packet)
+        {
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[CreateRoom][Receive] Called");
+            var createRoomRes = Peek.CreateRoomRes.Parser.ParseFrom(packet.getBytes());
+            if (createRoomRes.ResultCode == Peek.ResultCode.Error)
+            {
+                user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.CREATE_ROOM);
+                return;
+            }
+
+            Peek.Header header = packet.getHeader().BaseHeader;
+            user.OnCreateRoom(header.Seq, (createRoomRes.ResultCode == Peek.ResultCode.True) ? true : false, createRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(createRoomRes.Payload)));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Tardis.Interfaces;
+using Tardis.Core.TardisModel;
+
+namespace Tardis.Network.Message
+{
+	public class ForceLogout : ICmd<UserAgent>
+	{
+		public void Receive(UserAgent user, TardisPacket packet)
+		{
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[ForceLogout][Receive] Called");
+
+			var RECV = Base.ForceLogoutNoti.Parser.ParseFrom(packet.getBytes());
+            user.SetLogin(false);
+
+			user.OnForceLogout(packet.getHeader().BaseHeader.Seq, new Payload().addAll(PayloadConverter.convert(RECV.Payload)));
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using Tardis.Core.TardisModel;
+using Tardis.Interfaces;
+
+using Peek = Base;
+
+namespace Tardis.Network.Message
+{
+    public class LeaveRoom : ICmd<UserAgent>
+    {
+        public void Receive(UserAgent user, TardisPacket packet)
+        {
+            Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[LeaveRoom][Receive] Called");
+            var leaveRoomRes = Peek.LeaveRoomRes.Parser.ParseFrom(packet.getBytes());
+            if (leaveRoomRes.ResultCode == Peek.ResultCode.Error)
+            {
+                user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.LEAVE_ROOM);
+                return;
+            }
+
+            Peek.Header header = packet.getHeader().BaseHeader;
+            user.OnLeaveRoom(header.Seq, (leaveRoomRes.ResultCode == Peek.ResultCode.True) ? true : false, leaveRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(leaveRoomRes.Payload)));
+        }
+    }
+}
