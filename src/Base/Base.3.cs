@@ -162,7 +162,7 @@ namespace Base {
 
     /// <summary>Field number for the "result_code" field.</summary>
     public const int ResultCodeFieldNumber = 1;
-    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.Success;
+    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.True;
     public global::Base.ResultCode ResultCode {
       get { return resultCode_; }
       set {
@@ -197,7 +197,7 @@ namespace Base {
       int hash = 1;
       // Fields at their default are left out of the hash, matching WriteTo. The hash starts at 1
       // and each non-default field is XORed in.
-      if (ResultCode != global::Base.ResultCode.Success) hash ^= ResultCode.GetHashCode();
+      if (ResultCode != global::Base.ResultCode.True) hash ^= ResultCode.GetHashCode();
       hash ^= payload_.GetHashCode();
       return hash;
     }
@@ -207,9 +207,9 @@ namespace Base {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      // A ResultCode equal to the default Success is never written. A receiver therefore sees
-      // Success both when it was sent and when the field is absent.
-      if (ResultCode != global::Base.ResultCode.Success) {
+      // A ResultCode equal to the default True is never written. A receiver therefore sees
+      // True both when it was sent and when the field is absent.
+      if (ResultCode != global::Base.ResultCode.True) {
         // Tag 8 is field 1 with wire type 0 (varint).
         output.WriteRawTag(8);
         output.WriteEnum((int) ResultCode);
@@ -219,7 +219,7 @@ namespace Base {
 
     public int CalculateSize() {
       int size = 0;
-      if (ResultCode != global::Base.ResultCode.Success) {
+      if (ResultCode != global::Base.ResultCode.True) {
         // One tag byte plus the varint of the value. A value of 3 costs 1 + 1 = 2 bytes; a
         // negative value takes a 10-byte varint.
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ResultCode);
@@ -232,9 +232,9 @@ namespace Base {
       if (other == null) {
         return;
       }
-      // A Success in other cannot be told apart from an unset field, so it never overwrites a
+      // A True in other cannot be told apart from an unset field, so it never overwrites a
       // different ResultCode already held here.
-      if (other.ResultCode != global::Base.ResultCode.Success) {
+      if (other.ResultCode != global::Base.ResultCode.True) {
         ResultCode = other.ResultCode;
       }
       payload_.Add(other.payload_);
@@ -431,7 +431,7 @@ namespace Base {
 
     /// <summary>Field number for the "result_code" field.</summary>
     public const int ResultCodeFieldNumber = 1;
-    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.Success;
+    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.True;
     public global::Base.ResultCode ResultCode {
       get { return resultCode_; }
       set {
@@ -475,7 +475,7 @@ namespace Base {
 
     public override int GetHashCode() {
       int hash = 1;
-      if (ResultCode != global::Base.ResultCode.Success) hash ^= ResultCode.GetHashCode();
+      if (ResultCode != global::Base.ResultCode.True) hash ^= ResultCode.GetHashCode();
       if (ChannelId.Length != 0) hash ^= ChannelId.GetHashCode();
       hash ^= payload_.GetHashCode();
       return hash;
@@ -486,7 +486,7 @@ namespace Base {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      if (ResultCode != global::Base.ResultCode.Success) {
+      if (ResultCode != global::Base.ResultCode.True) {
         output.WriteRawTag(8);
         output.WriteEnum((int) ResultCode);
       }
@@ -503,7 +503,7 @@ namespace Base {
 
     public int CalculateSize() {
       int size = 0;
-      if (ResultCode != global::Base.ResultCode.Success) {
+      if (ResultCode != global::Base.ResultCode.True) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ResultCode);
       }
       if (ChannelId.Length != 0) {
@@ -517,7 +517,7 @@ namespace Base {
       if (other == null) {
         return;
       }
-      if (other.ResultCode != global::Base.ResultCode.Success) {
+      if (other.ResultCode != global::Base.ResultCode.True) {
         ResultCode = other.ResultCode;
       }
       if (other.ChannelId.Length != 0) {
@@ -825,7 +825,7 @@ namespace Base {
 
     /// <summary>Field number for the "result_code" field.</summary>
     public const int ResultCodeFieldNumber = 1;
-    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.Success;
+    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.True;
     public global::Base.ResultCode ResultCode {
       get { return resultCode_; }
       set {
@@ -858,7 +858,7 @@ namespace Base {
 
     public override int GetHashCode() {
       int hash = 1;
-      if (ResultCode != global::Base.ResultCode.Success) hash ^= ResultCode.GetHashCode();
+      if (ResultCode != global::Base.ResultCode.True) hash ^= ResultCode.GetHashCode();
       hash ^= channelList_.GetHashCode();
       return hash;
     }
@@ -868,7 +868,7 @@ namespace Base {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      if (ResultCode != global::Base.ResultCode.Success) {
+      if (ResultCode != global::Base.ResultCode.True) {
         output.WriteRawTag(8);
         output.WriteEnum((int) ResultCode);
       }
@@ -879,7 +879,7 @@ namespace Base {
 
     public int CalculateSize() {
       int size = 0;
-      if (ResultCode != global::Base.ResultCode.Success) {
+      if (ResultCode != global::Base.ResultCode.True) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ResultCode);
       }
       // Each entry costs a tag byte, a length varint and its UTF-8 bytes. ["a", "bc"] gives 3 + 4
@@ -892,7 +892,7 @@ namespace Base {
       if (other == null) {
         return;
       }
-      if (other.ResultCode != global::Base.ResultCode.Success) {
+      if (other.ResultCode != global::Base.ResultCode.True) {
         ResultCode = other.ResultCode;
       }
       // Names are appended without removing duplicates.

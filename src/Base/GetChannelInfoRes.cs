@@ -30,10 +30,10 @@ namespace Base {
     /// </summary>
     public const int ResultCodeFieldNumber = 1;
     /// <summary>
-    /// Ok is the proto3 default. It is never written to the wire, so an absent field reads back as
-    /// Ok.
+    /// True is the proto3 default. It is never written to the wire, so an absent field reads back as
+    /// True.
     /// </summary>
-    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.Ok;
+    private global::Base.ResultCode resultCode_ = global::Base.ResultCode.True;
     public global::Base.ResultCode ResultCode {
       get { return resultCode_; }
       set {
@@ -88,8 +88,8 @@ namespace Base {
 
     public override int GetHashCode() {
       int hash = 1;
-      // Ok is left out of the hash so that it matches WriteTo, which also skips the default.
-      if (ResultCode != global::Base.ResultCode.Ok) hash ^= ResultCode.GetHashCode();
+      // True is left out of the hash so that it matches WriteTo, which also skips the default.
+      if (ResultCode != global::Base.ResultCode.True) hash ^= ResultCode.GetHashCode();
       hash ^= payload_.GetHashCode();
       return hash;
     }
@@ -99,7 +99,7 @@ namespace Base {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      if (ResultCode != global::Base.ResultCode.Ok) {
+      if (ResultCode != global::Base.ResultCode.True) {
         // Tag 8 is (field 1 << 3) | wire type 0, meaning varint.
         output.WriteRawTag(8);
         output.WriteEnum((int) ResultCode);
@@ -109,7 +109,7 @@ namespace Base {
 
     public int CalculateSize() {
       int size = 0;
-      if (ResultCode != global::Base.ResultCode.Ok) {
+      if (ResultCode != global::Base.ResultCode.True) {
         // One byte for tag 8, plus the varint length of the enum value.
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ResultCode);
       }
@@ -121,9 +121,9 @@ namespace Base {
       if (other == null) {
         return;
       }
-      // A default Ok in other never overwrites a result already set here. Payloads are appended,
+      // A default True in other never overwrites a result already set here. Payloads are appended,
       // not replaced.
-      if (other.ResultCode != global::Base.ResultCode.Ok) {
+      if (other.ResultCode != global::Base.ResultCode.True) {
         ResultCode = other.ResultCode;
       }
       payload_.Add(other.payload_);

@@ -4,29 +4,29 @@ using Google.Protobuf;
 
 namespace Tardis {
 	class PayloadConverter {
-		public static Payload convert (Packet packet) {
-		    return new Payload {
+		public static Base.Payload convert (Packet packet) {
+		    return new Base.Payload {
 		        Command = packet.GetCommand (),
                 Data = ByteString.CopyFrom(packet.GetBytes()),
 		        Priority = packet.getPriority()
 		    };
 		}
 
-		public static IEnumerable<Payload> convert (ICollection<Packet> packets) {
-			var payloads = new List<Payload> ();
+		public static IEnumerable<Base.Payload> convert (ICollection<Packet> packets) {
+			var payloads = new List<Base.Payload> ();
 			foreach (var packet in packets) {
 				payloads.Add (convert (packet));
 			}
 			return payloads;
 		}
 
-		public static Packet convert (Payload payload) {
+		public static Packet convert (Base.Payload payload) {
 			var packet = new Packet (payload.Command, payload.Data);
             packet.setPriority(payload.Priority);
 			return packet;
 		}
 
-		public static ICollection<Packet> convert (IEnumerable<Payload> payloads) {
+		public static ICollection<Packet> convert (IEnumerable<Base.Payload> payloads) {
 			var packets = new List<Packet> ();
 			
 		    int i = 0;

@@ -234,7 +234,7 @@ namespace Tardis
 
 		public void Disconnect(DelSessionOnDisconnect onDisconnect)
 		{
-			Communicator._authenciateResult = ResultCode.False;
+			Communicator._authenciateResult = Base.ResultCode.False;
 			if (Communicator.socket != null)
 			{
 				if (Communicator.socket.IsConnected() && onDisconnect != null)

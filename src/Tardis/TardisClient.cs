@@ -44,6 +44,12 @@ namespace Tardis
         ROOM_DOES_NOT_EXIST,
         ALEADY_JOINED_ROOM
     }
+    public interface ISessionListener : ISessionOnConnect, ISessionOnAuthentication, ISessionOnChannelList, ISessionOnChannelInfo, ISessionOnDisconnect, ISessionOnForceDisconnect, ISessionOnErrorCommand, ISessionOnErrorCustomCommand
+    {
+    }
+    public interface ISessionNotificationListener : ISessionOnForceDisconnect
+    {
+    }
     public interface ISessionOnAuthentication
     {
         void OnAuthentication(SessionAgent session, bool result, Payload payload);
@@ -79,6 +85,12 @@ namespace Tardis
     public interface ISessionOnLoginedUserList
     {
         void OnLoginedUserList(SessionAgent session, bool result, List<UserLoc> userList);
+    }
+    public interface IUserListener : IUserOnLogin, IUserOnRelogin, IUserOnAutoJoinRoom, IUserOnCreateRoom, IUserOnJoinRoom, IUserOnNamedRoomJoin, IUserOnLeaveRoom, IUserOnForceLeaveRoom, IUserOnMoveChannel, IUserOnSnapshot, IUserOnForceLogout, IUserOnErrorCommand, IUserOnErrorCustomCommand, IUserOnLogout
+    {
+    }
+    public interface IUserNotificationListener : IUserOnForceLeaveRoom, IUserOnForceLogout
+    {
     }
     public interface IUserOnAutoJoinRoom
     {

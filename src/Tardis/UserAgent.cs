@@ -745,7 +745,7 @@ namespace Tardis
             }
         }
 
-        internal void OnAutoJoinRoom(int seq, Defines.Enums.AutoJoinRoomResultType result, string roomId, Payload payload)
+        internal void OnAutoJoinRoom(int seq, AutoJoinRoomResultType result, string roomId, Payload payload)
         {
             if (onAutoJoinRoomListeners != null) { onAutoJoinRoomListeners(this, result, roomId, payload); }
 
@@ -914,11 +914,11 @@ namespace Tardis
             List<Packet> _packetList = (List<Packet>)PayloadConverter.convert(multimsg.Payload);
             _packetList.Sort();
             foreach (Packet elem in _packetList) {
-                SingleDispatch(new TardisPacket(new Header(elem.GetCommand()), elem));
+                SingleDispatch(new TardisPacket(new Core.TardisModel.Header(elem.GetCommand()), elem));
             }
 
             if (multimsg.Reply != null) {
-                SingleDispatch(new TardisPacket(new Header(multimsg.Reply.Command), PayloadConverter.convert(multimsg.Reply)));
+                SingleDispatch(new TardisPacket(new Core.TardisModel.Header(multimsg.Reply.Command), PayloadConverter.convert(multimsg.Reply)));
             }
 
             return true;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using SuperSocket.ClientEngine;
 using Tardis.Defines.Enums;
 using Tardis.Network;

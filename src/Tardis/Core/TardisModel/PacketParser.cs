@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using SuperSocket.ClientEngine;
 using Google.Protobuf;

@@ -1,7 +1,6 @@
 using System;
 using Tardis.Network;
 using Tardis.Network.Message;
-using Tardis.Network.TardisAPI.Reconnect;
 using SuperSocket.ClientEngine;
 using WebSocket4Net;
 using Tardis.Core.TardisModel;

@@ -1,6 +1,5 @@
 using System;
 using Tardis.Core.TardisModel;
-using Tardis.Defines.Util;
 using Tardis.Interfaces;
 using Peek = Base;
 namespace Tardis.Network.Message
