@@ -18,6 +18,7 @@ namespace Tardis.Core.TardisModels
         public void Connect(string ip, int port)
         {
             tcpSession = new AsyncTcpSession();
+            tcpSession.Proxy = new SocketConnector();
             Init();
 
             IPAddress address;
