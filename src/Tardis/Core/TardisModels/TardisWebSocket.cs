@@ -29,9 +29,13 @@ namespace Tardis.Core.TardisModels
 
         protected void OnClosed(object sender, EventArgs e)
         {
-            isConnected = false;
+            webSocket.Error -= OnError;
+            if (isConnected)
+            {
+                isConnected = false;
 
-            TardisSocket.Disconnect(sender, e);
+                TardisSocket.Disconnect(sender, e);
+            }
         }
 
         protected void OnError(object sender, ErrorEventArgs e)
@@ -47,6 +51,7 @@ namespace Tardis.Core.TardisModels
             string url = string.Format("{0}:{1}/tardis", ip, port);
 
             this.webSocket = new WebSocket(url);
+            webSocket.Proxy = new SocketConnector();
             Init();
             
             webSocket.Open();
@@ -62,12 +67,13 @@ namespace Tardis.Core.TardisModels
 
         public void Close()
         {
-            webSocket.Close();
-
             webSocket.Opened -= OnOpened;
             webSocket.Closed -= OnClosed;
             webSocket.DataReceived -= OnReceived;
             webSocket.Error -= OnError;
+
+            webSocket.Close();
+            OnClosed(webSocket, EventArgs.Empty);
         }
 
         public bool IsConnected()
