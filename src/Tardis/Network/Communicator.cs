@@ -32,7 +32,7 @@ namespace Tardis.Network
 
         internal static Action<RequestObject> onTimeoutted = (ro) => { return; };
         internal static Action<string> onDisconnect = DefaultDisconnect;
-        internal static Action<Payload> onForceDisconnect = (payload) => { return; };
+        internal static Action<Payload> onForceDisconnect = (payload) => Connector.GetSession().OnForceDisconnect(0, payload);
 
         internal static Action senderAction = () => { return; };
         internal static Action dispatchAction = () => { return; };

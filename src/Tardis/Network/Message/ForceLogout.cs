@@ -12,7 +12,12 @@ namespace Tardis.Network.Message
 			var RECV = Base.ForceLogoutNoti.Parser.ParseFrom(packet.getBytes());
             user.SetLogin(false);
 
-			user.OnForceLogout(packet.getHeader().BaseHeader.Seq, new Payload().addAll(PayloadConverter.convert(RECV.Payload)));
+			Payload payload = new Payload().addAll(PayloadConverter.convert(RECV.Payload));
+			user.OnForceLogout(packet.getHeader().BaseHeader.Seq, payload);
+			if (RECV.ConnectionClose)
+			{
+				Communicator.onForceDisconnect(payload);
+			}
 		}
 	}
 }
