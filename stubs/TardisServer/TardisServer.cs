@@ -269,7 +269,7 @@ namespace Stubs
                     {
                         users.Add(user = new User { Account = conn.Account, Service = header.Service, Subid = header.Subid });
                     }
-                    else if (user.Conn == null)
+                    else if (user.Conn != conn)
                     {
                         res.IsRelogined = true;
                         if (user.Room != null)
@@ -450,7 +450,9 @@ namespace Stubs
             {
                 Notify(user, new ForceLogoutNoti { ConnectionClose = true });
                 Forget(user);
-                user.Conn.Close();
+                // Closed a moment later, as a client reads the notice before it sees the close.
+                var conn = user.Conn;
+                Task.Delay(200).ContinueWith(_ => { lock (gate) conn.Close(); });
             });
         }
 
