@@ -364,6 +364,7 @@ namespace Stubs
                     {
                         res.ResultCode = ResultCode.True;
                         res.RoomId = user.Room.Id;
+                        if (user.Room.Members.Count == 1) rooms.Remove(user.Room);
                         Leave(user);
                     }
                     Answer(conn, header, res);

@@ -74,10 +74,9 @@ namespace Tardis.Tests
             Assert.True(connected.Value && authenticated.Value);
         }
 
-        protected UserAgent LoggedIn(string serviceId, string subId = "", IUserListener listener = null)
+        protected UserAgent LoggedIn(string serviceId, string subId = "")
         {
             var user = Connector.CreateUser(serviceId, subId);
-            if (listener != null) user.AddUserListener(listener);
             LoginResultType? result = null;
             user.Login((u, r, service, channel, payload, relogin, roomId, roomPayload) => result = r);
             Pump(() => result != null);
