@@ -54,7 +54,7 @@ namespace Stubs
         }
 
         // A user is an account's service and subid. Conn is null once its connection closed while
-        // it was logged in: its next login is a relogin.
+        // it was logged in: its next login, from another connection, is a relogin.
         private class User
         {
             public string Account, Service, Subid, Channel;

@@ -172,6 +172,7 @@ namespace Tardis.Tests
         public void RequestTimeout()
         {
             Connector.defaultReqestTimeout = 1;
+            Connector.defaultRetryCount = 1;
             var errors = new Recorder();
             var removed = new Recorder();
             foreach (var recorder in new[] { errors, removed })
@@ -189,13 +190,13 @@ namespace Tardis.Tests
             session.GetChannelList("svc");
             user.Login();
             Pump(() => errors.Events.Count == 2);
-            session.Request(Chat("hello").setTimeout(1).SetRetryCount(1));
+            session.Request(Chat("hello").setTimeout(1).SetRetryCount(2));
             Pump(() => errors.Events.Count == 3);
 
             Assert.Contains("OnError TIMEOUT CHANNEL_LIST", errors.Events);
             Assert.Contains("OnError TIMEOUT LOGIN", errors.Events);
             Assert.Equal("OnError TIMEOUT Payload", errors.Events[2]);
-            Assert.Equal(2, peer.Count("Payload"));
+            Assert.Equal((2, 2, 3), (peer.Count("GetChannelListReq"), peer.Count("LoginReq"), peer.Count("Payload")));
             Assert.Empty(removed.Events);
         }
 
