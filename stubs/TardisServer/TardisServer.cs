@@ -31,7 +31,7 @@ namespace Stubs
         {
             public TcpClient Client;
             public override void Send(byte[] frame) { Client.GetStream().Write(frame, 0, frame.Length); }
-            public override void Close() { Client.Client.Shutdown(SocketShutdown.Both); Client.Close(); }
+            public override void Close() { Client.Close(); }
         }
 
         private class WsConnection : Connection
@@ -39,11 +39,12 @@ namespace Stubs
             public WebSocket Socket;
             public override void Send(byte[] frame)
             {
-                Socket.SendAsync(new ArraySegment<byte>(frame), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
+                Socket.SendAsync(new ArraySegment<byte>(frame), WebSocketMessageType.Binary, true, CancellationToken.None).GetAwaiter().GetResult();
             }
+            // Not waited for: the client may have gone already, and the read loop sees the end.
             public override void Close()
             {
-                Socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None).Wait();
+                Socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
             }
         }
 
@@ -451,9 +452,9 @@ namespace Stubs
             {
                 Notify(user, new ForceLogoutNoti { ConnectionClose = true });
                 Forget(user);
-                // Closed a moment later, as a client reads the notice before it sees the close.
+                // Closed a moment later, so that the client reads the notice before it sees the close.
                 var conn = user.Conn;
-                Task.Delay(200).ContinueWith(_ => { lock (gate) conn.Close(); });
+                Task.Delay(1000).ContinueWith(_ => { lock (gate) conn.Close(); });
             });
         }
 
