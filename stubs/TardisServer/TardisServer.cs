@@ -17,7 +17,7 @@ namespace Stubs
 {
     public class TardisServer : IDisposable
     {
-        public static readonly string[] Channels = { "channel-1", "channel-2" };
+        private static readonly string[] Channels = { "channel-1", "channel-2" };
 
         private abstract class Connection
         {
