@@ -906,7 +906,7 @@ namespace Tardis
             }
             
             Packet msgPacket = packet.getPacket();
-            MultiMessage multimsg = MultiMessage.Parser.ParseFrom(msgPacket.GetBytes());
+            MultiMessage multimsg = MultiMessage.Parser.ParseFrom(msgPacket.isCompress() ? msgPacket.decompress().GetBytes() : msgPacket.GetBytes());
             if (multimsg.Reply != null) {
                 Network.Communicator.lvNetLogger(NetLogLevel.LV3, string.Format("[UserAgent][MultiDispatch][seq:{0}][msg:{1}]", packet.getHeader().BaseHeader.Seq.ToString(), multimsg.Reply.Command));
             }
@@ -918,7 +918,7 @@ namespace Tardis
             }
 
             if (multimsg.Reply != null) {
-                SingleDispatch(new TardisPacket(new Core.TardisModel.Header(multimsg.Reply.Command), PayloadConverter.convert(multimsg.Reply)));
+                SingleDispatch(new TardisPacket(new Core.TardisModel.Header(new Base.Header { MsgName = multimsg.Reply.Command, Seq = packet.getHeader().BaseHeader.Seq }), PayloadConverter.convert(multimsg.Reply)));
             }
 
             return true;

@@ -89,6 +89,10 @@ namespace Tardis.Tests
             var user = Connector.CreateUser(new string('s', 300), "");
             var error = Assert.Throws<Exception>(() => user.Login());
             Assert.Equal("PacketSizeOverException", error.Message);
+            // A header of 256 bytes does not fit the one length byte either.
+            var name = new string('m', 253);
+            Assert.Equal(256, new Base.Header { MsgName = name }.CalculateSize());
+            Assert.Throws<Exception>(() => session.Send(new Packet(name, new byte[0])));
             Connector.Update();
             Assert.Empty(socket.Sent);
         }

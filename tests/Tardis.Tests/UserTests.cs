@@ -213,6 +213,13 @@ namespace Tardis.Tests
             var compressed = Chat(new string('a', 1000)).compress();
             user.Send(compressed);
             Pump(() => heard.Count == 6);
+            // A compressed MultiMessage whose reply answers the request's callback.
+            var multi = new Base.MultiMessage { Reply = PayloadConverter.convert(Chat("reply")) };
+            multi.Payload.Add(PayloadConverter.convert(Chat(new string('b', 1000))));
+            answer = null;
+            user.Request(new Packet(multi).compress(), (u, packet) => answer = packet);
+            Pump(() => answer != null);
+            Assert.Equal("reply", Base.Payload.Parser.ParseFrom(answer.GetBytes()).Data.ToStringUtf8());
             user.RemoveListener(listener);
             user.Send(Chat("unheard"));
             answer = null;
@@ -220,7 +227,7 @@ namespace Tardis.Tests
             Pump(() => answer != null);
 
             Assert.True(compressed.isCompress());
-            Assert.Equal(new[] { "request", "high", "low", "first", "last", new string('a', 1000) }, heard);
+            Assert.Equal(new[] { "request", "high", "low", "first", "last", new string('a', 1000), new string('b', 1000), "reply" }, heard);
         }
 
         [Fact]

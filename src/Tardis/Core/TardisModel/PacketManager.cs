@@ -8,7 +8,7 @@ namespace Tardis.Core.TardisModel
 {
     public class PacketManager
     {
-        internal const int MAX_HEADER_SIZE = 256;
+        internal const int MAX_HEADER_SIZE = 255;
 
         private RequestObject sendRequest;
 
