@@ -906,7 +906,7 @@ namespace Tardis
             }
             
             Packet msgPacket = packet.getPacket();
-            MultiMessage multimsg = MultiMessage.Parser.ParseFrom(msgPacket.isCompress() ? msgPacket.decompress().GetBytes() : msgPacket.GetBytes());
+            MultiMessage multimsg = MultiMessage.Parser.ParseFrom(msgPacket.decompress().GetBytes());
             if (multimsg.Reply != null) {
                 Network.Communicator.lvNetLogger(NetLogLevel.LV3, string.Format("[UserAgent][MultiDispatch][seq:{0}][msg:{1}]", packet.getHeader().BaseHeader.Seq.ToString(), multimsg.Reply.Command));
             }
