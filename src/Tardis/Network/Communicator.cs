@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using S = System;
 using Tardis.Core.TardisModel;
 using Tardis.Defines.Enums;
 using Tardis.Interfaces;
 using Tardis.Network.Message;
-using Peek = Base;
 
 namespace Tardis.Network
 {
@@ -49,10 +47,10 @@ namespace Tardis.Network
         internal static int expectPongCnt = 0;
 
         internal static PacketParser packetParser = new PacketParser();
-        public static Peek.ResultCode _authenciateResult = Peek.ResultCode.False;
+        public static Base.ResultCode _authenciateResult = Base.ResultCode.False;
 
 
-        internal static void Error(S.Exception e)
+        internal static void Error(Exception e)
         {
             _exceptionQueue.Enqueue(e);
         }
@@ -72,7 +70,7 @@ namespace Tardis.Network
                 //연결을 실패한 Error
                 if (!(socket).IsSocketConnectInit()) //Connect Error
                 {
-                    var reconnect = new Peek.InternalConnect();
+                    var reconnect = new Base.InternalConnect();
                     reconnect.Result = false;
                     Connector.GetSessionAgent().Receive(new TardisPacket(reconnect));
                 }
@@ -105,23 +103,23 @@ namespace Tardis.Network
         internal static void Init()
         {
             SessionCommandsDict.Clear();
-            SessionCommandsDict.Add(typeof(Peek.InternalConnect).Name, SessionCommands.CONNECT);
-            SessionCommandsDict.Add(typeof(Peek.AuthenticationReq).Name, SessionCommands.AUTHENTICATE);
-            SessionCommandsDict.Add(typeof(Peek.GetChannelListReq).Name, SessionCommands.CHANNEL_LIST);
-            SessionCommandsDict.Add(typeof(Peek.GetChannelInfoReq).Name, SessionCommands.CHANNEL_INFO);
+            SessionCommandsDict.Add(typeof(Base.InternalConnect).Name, SessionCommands.CONNECT);
+            SessionCommandsDict.Add(typeof(Base.AuthenticationReq).Name, SessionCommands.AUTHENTICATE);
+            SessionCommandsDict.Add(typeof(Base.GetChannelListReq).Name, SessionCommands.CHANNEL_LIST);
+            SessionCommandsDict.Add(typeof(Base.GetChannelInfoReq).Name, SessionCommands.CHANNEL_INFO);
 
             UserCommandsDict.Clear();
-            UserCommandsDict.Add(typeof(Peek.LoginReq).Name, UserCommands.LOGIN);
-            UserCommandsDict.Add(typeof(Peek.CreateRoomReq).Name, UserCommands.CREATE_ROOM);
-            UserCommandsDict.Add(typeof(Peek.JoinRoomReq).Name, UserCommands.JOIN_ROOM);
-            UserCommandsDict.Add(typeof(Peek.AutoJoinRoomReq).Name, UserCommands.AUTOJOIN_ROOM);
-            UserCommandsDict.Add(typeof(Peek.NamedAutoJoinRoomReq).Name, UserCommands.NAMED_AUTOJOIN_ROOM);
-            UserCommandsDict.Add(typeof(Peek.LeaveRoomReq).Name, UserCommands.LEAVE_ROOM);
-            UserCommandsDict.Add(typeof(Peek.MoveChannelReq).Name, UserCommands.MOVE_CHANNEL);
-            UserCommandsDict.Add(typeof(Peek.SnapshotReq).Name, UserCommands.SNAPSHOT);
-            UserCommandsDict.Add(typeof(Peek.LogoutReq).Name, UserCommands.LOGOUT);
+            UserCommandsDict.Add(typeof(Base.LoginReq).Name, UserCommands.LOGIN);
+            UserCommandsDict.Add(typeof(Base.CreateRoomReq).Name, UserCommands.CREATE_ROOM);
+            UserCommandsDict.Add(typeof(Base.JoinRoomReq).Name, UserCommands.JOIN_ROOM);
+            UserCommandsDict.Add(typeof(Base.AutoJoinRoomReq).Name, UserCommands.AUTOJOIN_ROOM);
+            UserCommandsDict.Add(typeof(Base.NamedAutoJoinRoomReq).Name, UserCommands.NAMED_AUTOJOIN_ROOM);
+            UserCommandsDict.Add(typeof(Base.LeaveRoomReq).Name, UserCommands.LEAVE_ROOM);
+            UserCommandsDict.Add(typeof(Base.MoveChannelReq).Name, UserCommands.MOVE_CHANNEL);
+            UserCommandsDict.Add(typeof(Base.SnapshotReq).Name, UserCommands.SNAPSHOT);
+            UserCommandsDict.Add(typeof(Base.LogoutReq).Name, UserCommands.LOGOUT);
 
-            msgHandler.AddHandler(Packet.GetMsgCmd<Peek.Pong>(), new PingPong());
+            msgHandler.AddHandler(Packet.GetMsgCmd<Base.Pong>(), new PingPong());
         }
 
         internal static void SendRequestObject(ref RequestObject requestObject, bool isRetryPacket = false)
@@ -152,14 +150,14 @@ namespace Tardis.Network
                     }
                 }
             }
-            catch (S.Net.Sockets.SocketException se)
+            catch (System.Net.Sockets.SocketException se)
             {
                 string errMsg = "recv not connected!!! : " + se.ToString();
 
                 lvNetLogger(NetLogLevel.LV1, "[Send Error] SendQueue.Enqueue [" + currentCmd + ":" + errMsg + "]");
                 onDisconnect(errMsg);
             }
-            catch (S.Exception err)
+            catch (Exception err)
             {
                 string errMsg = "CommunicatorSendPacket exception: " + err.ToString();
                 lvNetLogger(NetLogLevel.LV1, "[Send Error] SendQueue.Enqueue [" + currentCmd + ":" + errMsg + "]");
@@ -169,7 +167,7 @@ namespace Tardis.Network
 
         public static long UnixTimeNow()
         {
-            var timeSpan = (S.DateTime.UtcNow - new S.DateTime(1970, 1, 1, 0, 0, 0));
+            var timeSpan = (DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0));
             return (long)timeSpan.TotalSeconds;
         }
 
@@ -195,7 +193,7 @@ namespace Tardis.Network
 
         public static bool IsAuthenticate()
         {
-            if (_authenciateResult == Peek.ResultCode.True)
+            if (_authenciateResult == Base.ResultCode.True)
                 return true;
             else
                 return false;
@@ -277,7 +275,7 @@ namespace Tardis.Network
 
         private static void Dispatch(string command, TardisPacket packet)
         {
-            Peek.Header header = packet.getHeader().BaseHeader;
+            Base.Header header = packet.getHeader().BaseHeader;
             if(msgHandler.Contain(command))
             {
                 msgHandler.Dispatch(command, packet);
@@ -298,7 +296,7 @@ namespace Tardis.Network
 
         public static void CallHandler(TardisPacket packet)
         {
-            Peek.Header header = packet.getHeader().BaseHeader;
+            Base.Header header = packet.getHeader().BaseHeader;
             string cmd = packet.getCommand();
             if (header != null)
             {
@@ -334,7 +332,7 @@ namespace Tardis.Network
 
         public static void Timeout(RequestObject requestObject)
         {
-            Peek.Header header = requestObject.header;
+            Base.Header header = requestObject.header;
             string command = requestObject.getCommand();
             var user = Connector.GetUser(header);
 
@@ -378,7 +376,7 @@ namespace Tardis.Network
         internal static void Clear()
         {
             expectPongCnt = 0;
-            _authenciateResult = Peek.ResultCode.False;
+            _authenciateResult = Base.ResultCode.False;
 
             lvNetLogger(NetLogLevel.LV1, "Clear");
             FlushNetworkQueue();

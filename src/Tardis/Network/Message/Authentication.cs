@@ -1,6 +1,5 @@
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
-using Peek = Base;
 
 namespace Tardis.Network.Message
 {
@@ -17,7 +16,7 @@ namespace Tardis.Network.Message
         public static void Request(string deviceId, string accountId, string passwd, Payload payload)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Authentication][Request] Called");
-            var authentication = new Peek.AuthenticationReq();
+            var authentication = new Base.AuthenticationReq();
             authentication.AccountId = Authentication.accountId = accountId;
             authentication.Password = Authentication.passwd = passwd;
             authentication.DeviceId = Authentication.deviceId = deviceId;
@@ -31,17 +30,17 @@ namespace Tardis.Network.Message
         public void Receive(SessionAgent session, TardisPacket packet)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Authentication][Receive] Called");
-            var authenticationRes = Peek.AuthenticationRes.Parser.ParseFrom(packet.getPacket().GetBytes());
+            var authenticationRes = Base.AuthenticationRes.Parser.ParseFrom(packet.getPacket().GetBytes());
             Communicator._authenciateResult = authenticationRes.ResultCode;
 
-            if (authenticationRes.ResultCode == Peek.ResultCode.Error)
+            if (authenticationRes.ResultCode == Base.ResultCode.Error)
             {
                 session.OnError(packet.getHeader().GetHeaderErrorCode(), Tardis.SessionCommands.AUTHENTICATE);
                 return;
             }
 
             session.SetAccountId(authenticationRes.AccountId);
-            session.OnAuthentication(packet.getHeader().BaseHeader.Seq, (authenticationRes.ResultCode == Peek.ResultCode.True) ? true : false, new Payload().addAll(PayloadConverter.convert(authenticationRes.Payload)));
+            session.OnAuthentication(packet.getHeader().BaseHeader.Seq, (authenticationRes.ResultCode == Base.ResultCode.True) ? true : false, new Payload().addAll(PayloadConverter.convert(authenticationRes.Payload)));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
-using Peek = Base;
 namespace Tardis.Network.Message
 {
     public class AutoJoinRoom : ICmd<UserAgent>
@@ -9,8 +8,8 @@ namespace Tardis.Network.Message
         public void Receive(UserAgent user, TardisPacket tardisPacket)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[AutoJoinRoom][Receive] Called");
-            var autojoinRoomRes = Peek.AutoJoinRoomRes.Parser.ParseFrom(tardisPacket.getBytes());
-            if (autojoinRoomRes.ResultCode == Peek.ResultCode.Error)
+            var autojoinRoomRes = Base.AutoJoinRoomRes.Parser.ParseFrom(tardisPacket.getBytes());
+            if (autojoinRoomRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(tardisPacket.getHeader().GetHeaderErrorCode(), UserCommands.AUTOJOIN_ROOM);
                 return;

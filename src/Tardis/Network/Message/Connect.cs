@@ -1,7 +1,6 @@
 using Tardis.Core.TardisModel;
 using Tardis.Core.TardisModels;
 using Tardis.Interfaces;
-using Peek = Base;
 
 namespace Tardis.Network.Message
 {
@@ -9,7 +8,7 @@ namespace Tardis.Network.Message
     {
         public static void Connected()
         {
-            var internalConnet = new Peek.InternalConnect();
+            var internalConnet = new Base.InternalConnect();
             if (Communicator.socket.IsConnected())
             {
                 internalConnet.Result = true;
@@ -73,7 +72,7 @@ namespace Tardis.Network.Message
 
             var TardisModelHeader = packet.getHeader().BaseHeader;
 
-            Peek.InternalConnect socket = Peek.InternalConnect.Parser.ParseFrom(packet.getPacket().GetBytes());
+            Base.InternalConnect socket = Base.InternalConnect.Parser.ParseFrom(packet.getPacket().GetBytes());
             if (socket.Result == true)
             {
                 session.OnConnect(Communicator.connect_seq, true);

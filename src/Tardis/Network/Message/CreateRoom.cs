@@ -1,7 +1,6 @@
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 
 namespace Tardis.Network.Message
 {
@@ -10,15 +9,15 @@ namespace Tardis.Network.Message
         public void Receive(UserAgent user, TardisPacket packet)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[CreateRoom][Receive] Called");
-            var createRoomRes = Peek.CreateRoomRes.Parser.ParseFrom(packet.getBytes());
-            if (createRoomRes.ResultCode == Peek.ResultCode.Error)
+            var createRoomRes = Base.CreateRoomRes.Parser.ParseFrom(packet.getBytes());
+            if (createRoomRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.CREATE_ROOM);
                 return;
             }
 
-            Peek.Header header = packet.getHeader().BaseHeader;
-            user.OnCreateRoom(header.Seq, (createRoomRes.ResultCode == Peek.ResultCode.True) ? true : false, createRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(createRoomRes.Payload)));
+            Base.Header header = packet.getHeader().BaseHeader;
+            user.OnCreateRoom(header.Seq, (createRoomRes.ResultCode == Base.ResultCode.True) ? true : false, createRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(createRoomRes.Payload)));
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 namespace Tardis.Network.Message
 {
     class GetChannelInfo : ICmd<SessionAgent>
@@ -10,7 +9,7 @@ namespace Tardis.Network.Message
         public static void Request(string serviceId, string channelId, Payload payload)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[GetChannelInfo][Request] Called");
-            var getChannelInfo = new Peek.GetChannelInfoReq();
+            var getChannelInfo = new Base.GetChannelInfoReq();
             getChannelInfo.ServiceId = serviceId;
             getChannelInfo.ChannelId = channelId;
 
@@ -27,8 +26,8 @@ namespace Tardis.Network.Message
         public void Receive(SessionAgent session, TardisPacket packet)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[GetChannelInfo][Receive] Called");
-            var getchannelInfoRes = Peek.GetChannelInfoRes.Parser.ParseFrom(packet.getBytes());
-            if (getchannelInfoRes.ResultCode == Peek.ResultCode.Error)
+            var getchannelInfoRes = Base.GetChannelInfoRes.Parser.ParseFrom(packet.getBytes());
+            if (getchannelInfoRes.ResultCode == Base.ResultCode.Error)
             {
                 session.OnError(packet.getHeader().GetHeaderErrorCode(), Tardis.SessionCommands.CHANNEL_INFO);
                 return;
@@ -40,7 +39,7 @@ namespace Tardis.Network.Message
                 listPayload.Add(new Payload().add(PayloadConverter.convert(p)));
             }
 
-            session.OnChannelInfo(packet.getHeader().BaseHeader.Seq, (getchannelInfoRes.ResultCode == Peek.ResultCode.True) ? true : false, listPayload);
+            session.OnChannelInfo(packet.getHeader().BaseHeader.Seq, (getchannelInfoRes.ResultCode == Base.ResultCode.True) ? true : false, listPayload);
         }
     }
 }

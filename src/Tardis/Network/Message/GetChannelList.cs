@@ -2,7 +2,6 @@ using System.Linq;
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 namespace Tardis.Network.Message
 {
     public class GetChannelList : ICmd<SessionAgent>
@@ -10,7 +9,7 @@ namespace Tardis.Network.Message
         public static void Request(string serviceId)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[GetChannelList][Request] Called");
-            var getChannelList = new Peek.GetChannelListReq();
+            var getChannelList = new Base.GetChannelListReq();
             getChannelList.ServiceId = serviceId;
 
             Connector.GetSessionAgent().Request(new Tardis.Packet(getChannelList));
@@ -24,14 +23,14 @@ namespace Tardis.Network.Message
         public void Receive(SessionAgent session, TardisPacket packet)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[GetChannelList][Receive] Called");
-            Peek.GetChannelListRes getchannelListRes = Peek.GetChannelListRes.Parser.ParseFrom(packet.getBytes());
-            if (getchannelListRes.ResultCode == Peek.ResultCode.Error)
+            Base.GetChannelListRes getchannelListRes = Base.GetChannelListRes.Parser.ParseFrom(packet.getBytes());
+            if (getchannelListRes.ResultCode == Base.ResultCode.Error)
             {
                 session.OnError(packet.getHeader().GetHeaderErrorCode(), Tardis.SessionCommands.CHANNEL_LIST);
                 return;
             }
 
-            session.OnChannelList(packet.getHeader().BaseHeader.Seq, (getchannelListRes.ResultCode == Peek.ResultCode.True) ? true : false, getchannelListRes.ChannelList.ToList<string>());
+            session.OnChannelList(packet.getHeader().BaseHeader.Seq, (getchannelListRes.ResultCode == Base.ResultCode.True) ? true : false, getchannelListRes.ChannelList.ToList<string>());
         }
     }
 }

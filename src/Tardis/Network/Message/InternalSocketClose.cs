@@ -1,7 +1,6 @@
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 namespace Tardis.Network.Message
 {
     public class InternalSocketClose : ICmd<SessionAgent>
@@ -13,7 +12,7 @@ namespace Tardis.Network.Message
                 user.SetLogin(false);
             }
             var agent = Connector.GetSessionAgent();
-            Peek.InternalSocketClose closeSocket = new Peek.InternalSocketClose();
+            Base.InternalSocketClose closeSocket = new Base.InternalSocketClose();
             closeSocket.Reason = reason;
             agent.Receive(new TardisPacket(closeSocket));
         }
@@ -22,7 +21,7 @@ namespace Tardis.Network.Message
         {
             Communicator.Clear();
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[CloseSocket][Receive] Called");
-            Peek.InternalSocketClose closeSocket = Peek.InternalSocketClose.Parser.ParseFrom(packet.getBytes());
+            Base.InternalSocketClose closeSocket = Base.InternalSocketClose.Parser.ParseFrom(packet.getBytes());
             session.OnDisconnect(packet.getHeader().BaseHeader.Seq, closeSocket.Reason);
         }
     }

@@ -1,7 +1,6 @@
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 
 namespace Tardis.Network.Message
 {
@@ -10,15 +9,15 @@ namespace Tardis.Network.Message
         public void Receive(UserAgent user, TardisPacket packet)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[LeaveRoom][Receive] Called");
-            var leaveRoomRes = Peek.LeaveRoomRes.Parser.ParseFrom(packet.getBytes());
-            if (leaveRoomRes.ResultCode == Peek.ResultCode.Error)
+            var leaveRoomRes = Base.LeaveRoomRes.Parser.ParseFrom(packet.getBytes());
+            if (leaveRoomRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.LEAVE_ROOM);
                 return;
             }
 
-            Peek.Header header = packet.getHeader().BaseHeader;
-            user.OnLeaveRoom(header.Seq, (leaveRoomRes.ResultCode == Peek.ResultCode.True) ? true : false, leaveRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(leaveRoomRes.Payload)));
+            Base.Header header = packet.getHeader().BaseHeader;
+            user.OnLeaveRoom(header.Seq, (leaveRoomRes.ResultCode == Base.ResultCode.True) ? true : false, leaveRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(leaveRoomRes.Payload)));
         }
     }
 }

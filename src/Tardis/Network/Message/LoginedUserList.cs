@@ -1,7 +1,6 @@
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 
 namespace Tardis.Network.Message
 {

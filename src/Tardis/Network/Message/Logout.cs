@@ -1,7 +1,6 @@
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 
 namespace Tardis.Network.Message
 {
@@ -11,16 +10,16 @@ namespace Tardis.Network.Message
         {
 
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Logout][Receive] Called");
-            var logoutRes = Peek.LogoutRes.Parser.ParseFrom(packet.getPacket().GetBytes());
+            var logoutRes = Base.LogoutRes.Parser.ParseFrom(packet.getPacket().GetBytes());
 
-            if (logoutRes.ResultCode == Peek.ResultCode.Error)
+            if (logoutRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.LOGOUT);
                 return;
             }
 
-            Peek.Header header = packet.getHeader().BaseHeader;
-            if (logoutRes.ResultCode == Peek.ResultCode.True)
+            Base.Header header = packet.getHeader().BaseHeader;
+            if (logoutRes.ResultCode == Base.ResultCode.True)
             {
                 user.SetLogin(false);
                 user.OnLogout(header.Seq, true);

@@ -1,7 +1,6 @@
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 
-using Peek = Base;
 namespace Tardis.Network.Message
 {
     public class MoveChannelNotice : ICmd<UserAgent>
@@ -9,9 +8,9 @@ namespace Tardis.Network.Message
         public void Receive(UserAgent user, TardisPacket packet)
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[MoveChannelNotice][Receive] Called");
-            Peek.MoveChannelNoti moveNoti = Peek.MoveChannelNoti.Parser.ParseFrom(packet.getBytes());
+            Base.MoveChannelNoti moveNoti = Base.MoveChannelNoti.Parser.ParseFrom(packet.getBytes());
 
-            Peek.Header header = packet.getHeader().BaseHeader;
+            Base.Header header = packet.getHeader().BaseHeader;
 
             user.OnMoveChannel(header.Seq, true, new Payload().addAll(PayloadConverter.convert(moveNoti.Payload)));
         }
