@@ -25,7 +25,7 @@ namespace Tardis
         private string subId;
         private string accountId;
         private string userId;
-        private bool userIdChaned = false;
+        private bool userIdChanged = false;
         private bool isLogin = false;
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace Tardis
         {
             if ( this.subId != subId ) {
                 this.subId = subId;
-                userIdChaned = true;
+                userIdChanged = true;
             }
         }
 
@@ -85,7 +85,7 @@ namespace Tardis
         {
             if( this.accountId != accountId ) {
                 this.accountId = accountId;
-                userIdChaned = true;
+                userIdChanged = true;
             }
         }
         
@@ -123,13 +123,13 @@ namespace Tardis
         ///</summary>
         public string GetUserId()
         {
-            if (userIdChaned) {
+            if (userIdChanged) {
                 if (subId.Length == 0) {
                     userId = accountId;
                 } else {
                     userId = accountId + ":" + subId;
                 }
-                userIdChaned = false;
+                userIdChanged = false;
             }
             return userId;
         }

@@ -163,17 +163,17 @@ namespace Tardis.Core.TardisModel
             };
 
             //serialize header into byte[]
-            byte[] headerJsonByte = PacketParser.Serialize(header);
+            byte[] headerBytes = PacketParser.Serialize(header);
 
-            if (headerJsonByte.Length > PacketManager.MAX_HEADER_SIZE)
+            if (headerBytes.Length > PacketManager.MAX_HEADER_SIZE)
             {
                 throw new Exception("PacketSizeOverException");
             }
 
-            byte[] byteSend = new byte[1 + headerJsonByte.Length + rawData.Length];
-            byteSend[0] = (byte)headerJsonByte.Length;
-            Buffer.BlockCopy(headerJsonByte, 0, byteSend, 1, headerJsonByte.Length);
-            Buffer.BlockCopy(rawData, 0, byteSend, 1 + headerJsonByte.Length, rawData.Length);
+            byte[] byteSend = new byte[1 + headerBytes.Length + rawData.Length];
+            byteSend[0] = (byte)headerBytes.Length;
+            Buffer.BlockCopy(headerBytes, 0, byteSend, 1, headerBytes.Length);
+            Buffer.BlockCopy(rawData, 0, byteSend, 1 + headerBytes.Length, rawData.Length);
 
 
             return new RequestObject(header, byteSend, reqTimeout, retryCount);

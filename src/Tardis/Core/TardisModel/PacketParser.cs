@@ -17,12 +17,12 @@ namespace Tardis.Core.TardisModel
 
         public static byte[] Serialize(IMessage msg)
 		{			
-			byte[] jsonData = new byte[msg.CalculateSize()];
-			CodedOutputStream output = new CodedOutputStream(jsonData);
+			byte[] data = new byte[msg.CalculateSize()];
+			CodedOutputStream output = new CodedOutputStream(data);
 
 			msg.WriteTo(output);
 
-			return jsonData;
+			return data;
 		}
 
 		public static T Deserialize<T>(byte[] raw) where T : IMessage, new()
@@ -36,10 +36,10 @@ namespace Tardis.Core.TardisModel
 		public void Receive(byte[] data, int offset, int count)
 		{
 			memStream.Write(data, offset, count);
-			ReceiveInteranl(memStream);
+			ReceiveInternal(memStream);
 		}
 
-		private void ReceiveInteranl (MemoryStream stream)
+		private void ReceiveInternal (MemoryStream stream)
 		{
 			if(stream.CanRead)
 			{
@@ -57,31 +57,31 @@ namespace Tardis.Core.TardisModel
 					return;
 				}
 					
-				var MSG_HEADER = Base.Header.Parser.ParseFrom(Google.Protobuf.ByteString.CopyFrom(stream.GetBuffer(), 1, headerSize));
+				var msgHeader = Base.Header.Parser.ParseFrom(Google.Protobuf.ByteString.CopyFrom(stream.GetBuffer(), 1, headerSize));
 
-				if (MSG_HEADER.BodySize < 0)
+				if (msgHeader.BodySize < 0)
 				{
-					throw new Exception("body_size invalid!!! - " + MSG_HEADER.BodySize);
+					throw new Exception("body_size invalid!!! - " + msgHeader.BodySize);
 				}
 
-				if (1L + headerSize + MSG_HEADER.BodySize > streamSize)
+				if (1L + headerSize + msgHeader.BodySize > streamSize)
 				{
 					return;
 				}    
 
-				int messageSize = 1 + headerSize + MSG_HEADER.BodySize;
+				int messageSize = 1 + headerSize + msgHeader.BodySize;
 
-				byte[] bodyData = new byte[MSG_HEADER.BodySize];
-				Array.Copy(stream.GetBuffer(), 1 + headerSize, bodyData, 0, MSG_HEADER.BodySize);
+				byte[] bodyData = new byte[msgHeader.BodySize];
+				Array.Copy(stream.GetBuffer(), 1 + headerSize, bodyData, 0, msgHeader.BodySize);
 
-				msgQueue_.Enqueue(new TardisPacket(new Header(MSG_HEADER), new Packet(MSG_HEADER.MsgName, bodyData).setUncompressSize(MSG_HEADER.UncompressSize)));
+				msgQueue_.Enqueue(new TardisPacket(new Header(msgHeader), new Packet(msgHeader.MsgName, bodyData).setUncompressSize(msgHeader.UncompressSize)));
 
 				memStream = new MemoryStream();
 
 				if(streamSize > messageSize)
 				{
 					memStream.Write(stream.GetBuffer(), messageSize, (int) (stream.Length-messageSize));
-					ReceiveInteranl(memStream);
+					ReceiveInternal(memStream);
 				}
 			}
 		}

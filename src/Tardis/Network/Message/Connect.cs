@@ -8,16 +8,16 @@ namespace Tardis.Network.Message
     {
         public static void Connected()
         {
-            var internalConnet = new Base.InternalConnect();
+            var internalConnect = new Base.InternalConnect();
             if (Communicator.socket.IsConnected())
             {
-                internalConnet.Result = true;
+                internalConnect.Result = true;
             }
             else
             {
-                internalConnet.Result = false;
+                internalConnect.Result = false;
             }
-            Connector.GetSessionAgent().Receive(new TardisPacket(internalConnet));
+            Connector.GetSessionAgent().Receive(new TardisPacket(internalConnect));
         }
 
         public static void Request(string ip, int port)
@@ -72,8 +72,8 @@ namespace Tardis.Network.Message
 
             var TardisModelHeader = packet.getHeader().BaseHeader;
 
-            Base.InternalConnect socket = Base.InternalConnect.Parser.ParseFrom(packet.getPacket().GetBytes());
-            if (socket.Result == true)
+            Base.InternalConnect internalConnect = Base.InternalConnect.Parser.ParseFrom(packet.getPacket().GetBytes());
+            if (internalConnect.Result == true)
             {
                 session.OnConnect(Communicator.connect_seq, true);
                 return;

@@ -10,11 +10,11 @@ namespace Tardis.Network.Message
 		{
 			Communicator.lvNetLogger(NetLogLevel.LV4, "[ForceLeaveRoom][Receive] Called");
 
-            var RECV = Base.ForceLeaveRoomRecv.Parser.ParseFrom(packet.getBytes());
+            var forceLeaveRoomRecv = Base.ForceLeaveRoomRecv.Parser.ParseFrom(packet.getBytes());
 
             Base.Header baseHeader = packet.getHeader().BaseHeader;
 
-			user.OnForceLeaveRoom(baseHeader.Seq, RECV.RoomId, new Payload().addAll(PayloadConverter.convert(RECV.Payload)));
+			user.OnForceLeaveRoom(baseHeader.Seq, forceLeaveRoomRecv.RoomId, new Payload().addAll(PayloadConverter.convert(forceLeaveRoomRecv.Payload)));
 		}
 	}
 }

@@ -9,12 +9,12 @@ namespace Tardis.Network.Message
 		{
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[ForceLogout][Receive] Called");
 
-			var RECV = Base.ForceLogoutNoti.Parser.ParseFrom(packet.getBytes());
+			var forceLogoutNoti = Base.ForceLogoutNoti.Parser.ParseFrom(packet.getBytes());
             user.SetLogin(false);
 
-			Payload payload = new Payload().addAll(PayloadConverter.convert(RECV.Payload));
+			Payload payload = new Payload().addAll(PayloadConverter.convert(forceLogoutNoti.Payload));
 			user.OnForceLogout(packet.getHeader().BaseHeader.Seq, payload);
-			if (RECV.ConnectionClose)
+			if (forceLogoutNoti.ConnectionClose)
 			{
 				Communicator.onForceDisconnect(payload);
 			}

@@ -10,31 +10,31 @@ namespace Tardis.Network.Message
 		{
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Login][Receive] Called");
 
-            var RECV = Base.LoginRes.Parser.ParseFrom(packet.getPacket().GetBytes());
+            var loginRes = Base.LoginRes.Parser.ParseFrom(packet.getPacket().GetBytes());
 
-            if (RECV.ResultCode == Base.ResultCode.Error)
+            if (loginRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.LOGIN);
                 return;
             }
 
-            user.SetLogin(RECV.LoginCode == Base.ResultCodeLogin.LoginSuccess);
+            user.SetLogin(loginRes.LoginCode == Base.ResultCodeLogin.LoginSuccess);
 
             Base.Header baseHeader = packet.getHeader().BaseHeader;
-            Payload payload = new Payload().addAll(PayloadConverter.convert(RECV.Payload));
-            string channelId = RECV.ServiceId;
-            string lobbyId = RECV.ChannelId;
+            Payload payload = new Payload().addAll(PayloadConverter.convert(loginRes.Payload));
+            string serviceId = loginRes.ServiceId;
+            string channelId = loginRes.ChannelId;
 
-            if (RECV.IsRelogined)
+            if (loginRes.IsRelogined)
             {
-                Payload rejoinPayload = new Payload().add(new Packet(RECV.RoomCommand, RECV.RoomRejoinPayload));
+                Payload rejoinPayload = new Payload().add(new Packet(loginRes.RoomCommand, loginRes.RoomRejoinPayload));
 
-                user.OnRelogin(baseHeader.Seq, (LoginResultType)RECV.LoginCode, channelId, lobbyId, payload
-                    , RECV.IsRelogined, RECV.RejoinedRoomId, rejoinPayload);
+                user.OnRelogin(baseHeader.Seq, (LoginResultType)loginRes.LoginCode, serviceId, channelId, payload
+                    , loginRes.IsRelogined, loginRes.RejoinedRoomId, rejoinPayload);
             }
             else
             {
-                user.OnLogin(baseHeader.Seq, (LoginResultType)RECV.LoginCode, channelId, lobbyId, payload);
+                user.OnLogin(baseHeader.Seq, (LoginResultType)loginRes.LoginCode, serviceId, channelId, payload);
             }
 		}
 	}

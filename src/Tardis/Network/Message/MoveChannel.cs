@@ -9,9 +9,9 @@ namespace Tardis.Network.Message
 		{
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[MoveChannel][Receive] Called");
 
-            var RECV = Base.MoveChannelRes.Parser.ParseFrom(packet.getBytes());
+            var moveChannelRes = Base.MoveChannelRes.Parser.ParseFrom(packet.getBytes());
 
-            if (RECV.ResultCode == Base.ResultCode.Error)
+            if (moveChannelRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.MOVE_CHANNEL);
                 return;
@@ -19,7 +19,7 @@ namespace Tardis.Network.Message
 
             Base.Header baseHeader = packet.getHeader().BaseHeader;
 
-			user.OnMoveChannel(baseHeader.Seq, RECV.ResultCode == Base.ResultCode.True, new Payload().addAll(PayloadConverter.convert(RECV.Payload)));
+			user.OnMoveChannel(baseHeader.Seq, moveChannelRes.ResultCode == Base.ResultCode.True, new Payload().addAll(PayloadConverter.convert(moveChannelRes.Payload)));
 		}
 	}
 }

@@ -9,9 +9,9 @@ namespace Tardis.Network.Message
 		{
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[NamedAutoJoinRoom][Receive] Called");
 
-			Base.NamedAutoJoinRoomRes RECV = Base.NamedAutoJoinRoomRes.Parser.ParseFrom(packet.getBytes());
+			Base.NamedAutoJoinRoomRes namedAutoJoinRoomRes = Base.NamedAutoJoinRoomRes.Parser.ParseFrom(packet.getBytes());
             
-            if(RECV.ResultCode == Base.ResultCode.Error)
+            if(namedAutoJoinRoomRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.NAMED_AUTOJOIN_ROOM);
                 return;
@@ -19,7 +19,7 @@ namespace Tardis.Network.Message
 
             Base.Header baseHeader = packet.getHeader().BaseHeader;
 
-			user.OnNamedRoomJoin(baseHeader.Seq, RECV.ResultCode == Base.ResultCode.True, RECV.RoomId, new Payload().addAll(PayloadConverter.convert(RECV.Payload)));
+			user.OnNamedRoomJoin(baseHeader.Seq, namedAutoJoinRoomRes.ResultCode == Base.ResultCode.True, namedAutoJoinRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(namedAutoJoinRoomRes.Payload)));
 		}
 	}
 }

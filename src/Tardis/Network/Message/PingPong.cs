@@ -9,8 +9,8 @@ namespace Tardis.Network.Message
 		{ 
 			Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Ping][Request] Called");
 
-			Base.Ping SEND = new Base.Ping ();
-			Connector.GetSessionAgent().Send(new Packet(SEND));
+			Base.Ping ping = new Base.Ping ();
+			Connector.GetSessionAgent().Send(new Packet(ping));
 		}
 
 		public void Receive(TardisPacket packet)

@@ -14,9 +14,9 @@ namespace Tardis.Network.Message
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Snapshot][Receive] Called");
 
-            var RECV = Base.SnapshotRes.Parser.ParseFrom(packet.getBytes());
+            var snapshotRes = Base.SnapshotRes.Parser.ParseFrom(packet.getBytes());
 
-            if (RECV.ResultCode == Base.ResultCode.Error)
+            if (snapshotRes.ResultCode == Base.ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.SNAPSHOT);
                 return;
@@ -24,7 +24,7 @@ namespace Tardis.Network.Message
 
             Base.Header header = packet.getHeader().BaseHeader;
 
-            user.OnSnapshot(header.Seq, RECV.ResultCode == Base.ResultCode.True, (new Payload()).addAll(PayloadConverter.convert(RECV.Payload)));
+            user.OnSnapshot(header.Seq, snapshotRes.ResultCode == Base.ResultCode.True, (new Payload()).addAll(PayloadConverter.convert(snapshotRes.Payload)));
         }
 
     }
