@@ -122,8 +122,7 @@ namespace Tardis
 			{
 				foreach (var user in groupUsers.Value)
 				{
-					UserAgent userAgent = user.Value;
-					users.Add(userAgent);
+					users.Add(user.Value);
 				}
 			}
 			return users;

@@ -911,9 +911,9 @@ namespace Tardis
                 Network.Communicator.lvNetLogger(NetLogLevel.LV3, string.Format("[UserAgent][MultiDispatch][seq:{0}][msg:{1}]", packet.getHeader().BaseHeader.Seq.ToString(), multimsg.Reply.Command));
             }
 
-            List<Packet> _packetList = (List<Packet>)PayloadConverter.convert(multimsg.Payload);
-            _packetList.Sort();
-            foreach (Packet elem in _packetList) {
+            List<Packet> packetList = (List<Packet>)PayloadConverter.convert(multimsg.Payload);
+            packetList.Sort();
+            foreach (Packet elem in packetList) {
                 SingleDispatch(new TardisPacket(new Core.TardisModel.Header(elem.GetCommand()), elem));
             }
 

@@ -68,7 +68,7 @@ namespace Tardis.Network
                 }
 
                 //연결을 실패한 Error
-                if (!(socket).IsSocketConnectInit()) //Connect Error
+                if (!socket.IsSocketConnectInit()) //Connect Error
                 {
                     var reconnect = new Base.InternalConnect();
                     reconnect.Result = false;
@@ -224,15 +224,15 @@ namespace Tardis.Network
                         continue;
                     }
 
-                    Core.TardisModel.Header TardisModelHeader = packet.getHeader();
+                    Core.TardisModel.Header header = packet.getHeader();
 
-                    if (TardisModelHeader == null)
+                    if (header == null)
                     {
                         logger(LogLevel.Error, "Communicator.Receiver Error : tardisPacket.getHeader() return null.");
                         continue;
                     }
 
-                    UserAgent user = Connector.GetUser(TardisModelHeader.BaseHeader);
+                    UserAgent user = Connector.GetUser(header.BaseHeader);
 
                     if (user != null)
                     {

@@ -43,7 +43,7 @@ namespace Tardis.Core.TardisModel
 		{
 			if(stream.CanRead)
 			{
-				int headerSize = (int)stream.GetBuffer()[0];
+				int headerSize = stream.GetBuffer()[0];
 
 				if (headerSize > PACKET_HEADER_SIZE)
 				{

@@ -40,7 +40,7 @@ namespace Tardis.Network.Message
             }
 
             session.SetAccountId(authenticationRes.AccountId);
-            session.OnAuthentication(packet.getHeader().BaseHeader.Seq, (authenticationRes.ResultCode == Base.ResultCode.True) ? true : false, new Payload().addAll(PayloadConverter.convert(authenticationRes.Payload)));
+            session.OnAuthentication(packet.getHeader().BaseHeader.Seq, authenticationRes.ResultCode == Base.ResultCode.True, new Payload().addAll(PayloadConverter.convert(authenticationRes.Payload)));
         }
     }
 }

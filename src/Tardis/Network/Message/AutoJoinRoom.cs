@@ -1,4 +1,3 @@
-using System;
 using Tardis.Core.TardisModel;
 using Tardis.Interfaces;
 namespace Tardis.Network.Message
@@ -15,9 +14,9 @@ namespace Tardis.Network.Message
                 return;
             }
 
-            AutoJoinRoomResultType type = (AutoJoinRoomResultType)Enum.ToObject(typeof(AutoJoinRoomResultType), autojoinRoomRes.ResultType.GetHashCode());
-            Core.TardisModel.Header TardisModelHeader = tardisPacket.getHeader();
-            user.OnAutoJoinRoom(TardisModelHeader.BaseHeader.Seq, type, autojoinRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(autojoinRoomRes.Payload)));
+            AutoJoinRoomResultType type = (AutoJoinRoomResultType)autojoinRoomRes.ResultType;
+            Core.TardisModel.Header header = tardisPacket.getHeader();
+            user.OnAutoJoinRoom(header.BaseHeader.Seq, type, autojoinRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(autojoinRoomRes.Payload)));
         }
     }
 }

@@ -70,8 +70,6 @@ namespace Tardis.Network.Message
         {
             Communicator.lvNetLogger(Defines.Enums.NetLogLevel.LV4, "[Connect][Receive] Called");
 
-            var TardisModelHeader = packet.getHeader().BaseHeader;
-
             Base.InternalConnect internalConnect = Base.InternalConnect.Parser.ParseFrom(packet.getPacket().GetBytes());
             if (internalConnect.Result == true)
             {

@@ -17,7 +17,7 @@ namespace Tardis.Network.Message
             }
 
             Base.Header header = packet.getHeader().BaseHeader;
-            user.OnCreateRoom(header.Seq, (createRoomRes.ResultCode == Base.ResultCode.True) ? true : false, createRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(createRoomRes.Payload)));
+            user.OnCreateRoom(header.Seq, createRoomRes.ResultCode == Base.ResultCode.True, createRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(createRoomRes.Payload)));
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Tardis.Network.Message
                 listPayload.Add(new Payload().add(PayloadConverter.convert(p)));
             }
 
-            session.OnChannelInfo(packet.getHeader().BaseHeader.Seq, (getchannelInfoRes.ResultCode == Base.ResultCode.True) ? true : false, listPayload);
+            session.OnChannelInfo(packet.getHeader().BaseHeader.Seq, getchannelInfoRes.ResultCode == Base.ResultCode.True, listPayload);
         }
     }
 }

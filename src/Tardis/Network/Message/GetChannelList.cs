@@ -30,7 +30,7 @@ namespace Tardis.Network.Message
                 return;
             }
 
-            session.OnChannelList(packet.getHeader().BaseHeader.Seq, (getchannelListRes.ResultCode == Base.ResultCode.True) ? true : false, getchannelListRes.ChannelList.ToList<string>());
+            session.OnChannelList(packet.getHeader().BaseHeader.Seq, getchannelListRes.ResultCode == Base.ResultCode.True, getchannelListRes.ChannelList.ToList<string>());
         }
     }
 }

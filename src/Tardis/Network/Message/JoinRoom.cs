@@ -17,7 +17,7 @@ namespace Tardis.Network.Message
             }
 
             Base.Header header = packet.getHeader().BaseHeader;
-            user.OnJoinRoom(header.Seq, (joinRoomRes.ResultCode == Base.ResultCode.True) ? true : false, joinRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(joinRoomRes.Payload)));
+            user.OnJoinRoom(header.Seq, joinRoomRes.ResultCode == Base.ResultCode.True, joinRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(joinRoomRes.Payload)));
         }
     }
 }

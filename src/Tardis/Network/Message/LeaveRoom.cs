@@ -17,7 +17,7 @@ namespace Tardis.Network.Message
             }
 
             Base.Header header = packet.getHeader().BaseHeader;
-            user.OnLeaveRoom(header.Seq, (leaveRoomRes.ResultCode == Base.ResultCode.True) ? true : false, leaveRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(leaveRoomRes.Payload)));
+            user.OnLeaveRoom(header.Seq, leaveRoomRes.ResultCode == Base.ResultCode.True, leaveRoomRes.RoomId, new Payload().addAll(PayloadConverter.convert(leaveRoomRes.Payload)));
         }
     }
 }

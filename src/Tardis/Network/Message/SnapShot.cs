@@ -24,7 +24,7 @@ namespace Tardis.Network.Message
 
             Base.Header header = packet.getHeader().BaseHeader;
 
-            user.OnSnapshot(header.Seq, snapshotRes.ResultCode == Base.ResultCode.True, (new Payload()).addAll(PayloadConverter.convert(snapshotRes.Payload)));
+            user.OnSnapshot(header.Seq, snapshotRes.ResultCode == Base.ResultCode.True, new Payload().addAll(PayloadConverter.convert(snapshotRes.Payload)));
         }
 
     }
