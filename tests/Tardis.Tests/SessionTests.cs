@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tardis.Tests
 {
-    // Jobs 1 to 12 of JOBS.md, against the stand-in server.
+    // Session features (connect, authenticate, channels, keep-alive, timeouts, messages, disconnect), against the stand-in server.
     public class SessionTests : Harness
     {
         [Fact]

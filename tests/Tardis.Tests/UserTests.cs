@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tardis.Tests
 {
-    // Jobs 13 to 25 of JOBS.md, against the stand-in server.
+    // User features (login, rooms, channels, messages, logout), against the stand-in server.
     public class UserTests : Harness
     {
         private static string Text(Packet packet)
